@@ -150,9 +150,10 @@ namespace PowerUnitBeltType_PC_Software
             TusintyuYuko();
         }
 
-        public bool ReadStrokeOnly(string strRecive )
+        public bool ReadStrokeOnly(out string strRecive )
         {
       		bool bRet = false;
+            strRecive = "";
 	    	
             lock (Common.g_Comm)
             {
@@ -771,10 +772,10 @@ namespace PowerUnitBeltType_PC_Software
         //Start		: 2010.08.26
         //Update	: 2010.08.26
         //Error		: なし
-        //Argument	: なし
+        //Argument	: sFilePath ドロップされたファイル(空ならダイアログで選択)
         //Description:設定ファイルをソフトへ読み込み
         ////////////////////////////////////////////////////////////
-        public bool ReadFileParaData()
+        public bool ReadFileParaData(string sFilePath = "")
         {
             bool bRtn = false;
 
@@ -786,9 +787,9 @@ namespace PowerUnitBeltType_PC_Software
             ofd.InitialDirectory = "";
             ofd.DefaultExt = "pbt";
 
-            if (ofd.ShowDialog() != DialogResult.OK) return bRtn;
+            if (sFilePath == "" && ofd.ShowDialog() != DialogResult.OK) return bRtn;
 
-            string sFilePath = ofd.FileName;
+            if (sFilePath == "") sFilePath = ofd.FileName;
 
             if (System.IO.File.Exists (sFilePath) == false ) return bRtn;
 
