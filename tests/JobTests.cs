@@ -37,6 +37,8 @@ public class JobTests
             FrmMain f = ui.Form;
             f.combokisyuSpeed.Text = "LESS";
             f.comboVel1CW.Text = "90";
+            f.comboVel1CCW.Text = "30";
+            f.comboVel4CW.Text = "60";
             f.comboVel4CCW.Text = "20";
             f.comboACC_CCW.Text = "0.5";
             f.textTimer.Text = "12.3";
