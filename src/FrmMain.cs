@@ -66,8 +66,10 @@ namespace PowerUnitBeltType_PC_Software
             {
                 for (int nVel = 10; nVel <= 100; nVel += 10) cmb.Items.Add(nVel.ToString());
             }
-            comboACC_CW.Items.AddRange(new object[] { "0.1", "0.2", "0.3", "0.4", "0.5" });
-            comboACC_CCW.Items.AddRange(new object[] { "0.1", "0.2", "0.3", "0.4", "0.5" });
+            foreach (ComboBox cmb in new ComboBox[] { comboACC_CW, comboACC_CCW })
+            {
+                cmb.Items.AddRange(new object[] { "0.1", "0.2", "0.3", "0.4", "0.5" });
+            }
             combokisyuSpeed.Items.AddRange(new object[] { "H", "L", "LESS" });
             foreach (Control ctl in this.Controls)
             {

@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.IO;
 using System.Windows.Forms;
 using PowerUnitBeltType_PC_Software;
