@@ -24,7 +24,7 @@ namespace PowerUnitBeltType_PC_Software
                 if ((FileNameDrop.Length > 0) && (System.IO.File.Exists(FileNameDrop[0])))
                 {
                     //目的のファイル形式だったら
-                    if (FileNameDrop[0].IndexOf("pbt") >= 0)
+                    if (System.IO.Path.GetExtension(FileNameDrop[0]).ToLower() == ".pbt")
                     {
                         FileType = Module.Common.DropFileType.Parameter;
                     }

@@ -249,11 +249,12 @@ namespace PowerUnitBeltType_PC_Software
                         DispCommErrMsg();
                         Common.g_Comm.PortClose();
                     }
+                    return false;
                     
                 }
                 else
                 {
-                    if (ChangeRecTextData(recData) == true) progressBar1.Value += 2;
+                    if (ChangeRecTextData(recData) == true) progressBar1.Value += 2; else return false;
                     bRet = true;
                 }
 
@@ -268,11 +269,12 @@ namespace PowerUnitBeltType_PC_Software
                         DispCommErrMsg();
                         Common.g_Comm.PortClose();
                     }
+                    return false;
                     
                 }
                 else
                 {
-                    if (ChangeRecTextData(recData) == true) progressBar1.Value += 2;
+                    if (ChangeRecTextData(recData) == true) progressBar1.Value += 2; else return false;
                     bRet = true;
                 }
 
@@ -287,6 +289,7 @@ namespace PowerUnitBeltType_PC_Software
                         DispCommErrMsg();
                         Common.g_Comm.PortClose();
                     }
+                    return false;
 
                 }
                 else
@@ -296,6 +299,7 @@ namespace PowerUnitBeltType_PC_Software
                         progressBar1.Value += 2;
                         MessageBox.Show(Common.GetResourceStr(Common.PWR_046) , Application.ProductName);
                     }
+                    else return false;
                     bRet = true;
                 }
 
@@ -378,7 +382,7 @@ namespace PowerUnitBeltType_PC_Software
 
                 combokisyuSpeed.Items.CopyTo(keys, 0);
 
-                if (seibikisyuSpeed <= combokisyuSpeed.Items.Count )
+                if (seibikisyuSpeed < combokisyuSpeed.Items.Count )
                 {
                     stReciveDataStrng[0] = keys[seibikisyuSpeed];
                 }
@@ -627,11 +631,11 @@ namespace PowerUnitBeltType_PC_Software
             }
 
 
-            StreamWriter sw;
-            sw = new StreamWriter(sFilePath, false, Encoding.GetEncoding("shift_jis"));
+            StreamWriter sw = null;
 
             try
             {
+                sw = new StreamWriter(sFilePath, false, Encoding.GetEncoding("shift_jis"));
                 string sLine1 = "";
                 string sLine2 = "";
                 string sLine3 = "";
@@ -763,7 +767,7 @@ namespace PowerUnitBeltType_PC_Software
             }
             finally
             {
-                    sw.Close();
+                    if (sw != null) sw.Close();
             }
         }
 
@@ -794,11 +798,11 @@ namespace PowerUnitBeltType_PC_Software
             if (System.IO.File.Exists (sFilePath) == false ) return bRtn;
 
 
-            StreamReader sr;
-            sr = new StreamReader(sFilePath, Encoding.GetEncoding("shift_jis"));
+            StreamReader sr = null;
 
             try
             {
+                sr = new StreamReader(sFilePath, Encoding.GetEncoding("shift_jis"));
                 if(sr.Peek () < 0)
                 {
                     MessageBox.Show( Common.GetResourceStr( Common.PWR_049) + "\r\n" + Common.GetResourceStr(Common.PWR_050) , Application.ProductName);
@@ -883,11 +887,13 @@ namespace PowerUnitBeltType_PC_Software
             
                 if (ReadData_to_Control(str) == true)
                 {
+                    bRtn = true;
                     MessageBox.Show( Common.GetResourceStr(Common.PWR_051) , Application.ProductName);
                 }
             }
             catch
             {
+                if (sr != null) sr.Close();
                 MessageBox.Show(Common.GetResourceStr(Common.PWR_049) + "\r\n" + Common.GetResourceStr(Common.PWR_050), Application.ProductName);
                 return bRtn;
             }
