@@ -72,23 +72,23 @@ public class RuleTests
 
             Ui.Modal(f.buttonRead.PerformClick);
             f.Advanced_setting.Checked = true;
-            Assert.Equal("150", Leave(f, f.Stroke, "0150", "0150"));
-            Assert.Equal("150", Leave(f, f.Stroke, "1.5", "1.5"));
-            Assert.Equal(Common.Stroke_MAX.ToString(), Leave(f, f.Stroke, "5000", "5000"));
-            Assert.Equal("100", Leave(f, f.Advance_Stroke, "abc", "abc"));
+            Assert.Equal("150", Leave(f, f.Stroke, "0150"));
+            Assert.Equal("150", Leave(f, f.Stroke, "1.5"));
+            Assert.Equal(Common.Stroke_MAX.ToString(), Leave(f, f.Stroke, "5000"));
+            Assert.Equal("100", Leave(f, f.Advance_Stroke, "abc"));
             Assert.Equal("100", f.Pre_Pitch.Text);
-            Assert.Equal("0", Leave(f, f.textTimer, "120", "120"));
-            Assert.Equal("1.5", Leave(f, f.textTimer, "01.50", "01.50"));
-            Assert.Equal("0", Leave(f, f.RetTimer, "", ""));
+            Assert.Equal("0", Leave(f, f.textTimer, "120"));
+            Assert.Equal("1.5", Leave(f, f.textTimer, "01.50"));
+            Assert.Equal("0", Leave(f, f.RetTimer, ""));
         }
     }
 
-    // Enters the box, types strText (strTyped stands until it is left), leaves it: returns the text after.
-    static string Leave(FrmMain f, TextBox txt, string strText, string strTyped)
+    // Enters the box, types strText (it stands until the box is left), leaves it: returns the text after.
+    static string Leave(FrmMain f, TextBox txt, string strText)
     {
         Assert.True(txt.Focus());
         txt.Text = strText;
-        Assert.Equal(strTyped, txt.Text);
+        Assert.Equal(strText, txt.Text);
         Assert.True(f.buttonRead.Focus());
         return txt.Text;
     }
