@@ -46,7 +46,7 @@ namespace PowerUnitBeltType_PC_Software
         private void Advance_Stroke_Leave(object sender, EventArgs e)
         {
             double num = 0;
-            int MAX = PowerUnitBeltType_PC_Software.Module.Common.Stroke_MAX;
+            int MAX = Module.Common.Stroke_MAX;
             if (double.TryParse(Advance_Stroke.Text, out num))
             {
                 if (Advance_Stroke.Text.IndexOf('.') >= 0)
@@ -71,7 +71,7 @@ namespace PowerUnitBeltType_PC_Software
         private void Retreat_Stroke_Leave(object sender, EventArgs e)
         {
             double num = 0;
-            int MAX = PowerUnitBeltType_PC_Software.Module.Common.Stroke_MAX;
+            int MAX = Module.Common.Stroke_MAX;
             if (double.TryParse(Retreat_Stroke.Text, out num))
             {
                 if (Retreat_Stroke.Text.IndexOf('.') >= 0)
@@ -133,7 +133,7 @@ namespace PowerUnitBeltType_PC_Software
                 {
                     RetTimer.Text = double.Parse(RetTimer.Text).ToString("F" + 0);
                 }
-                if (num < PowerUnitBeltType_PC_Software.Module.Common.Para_TIM_Min || num > PowerUnitBeltType_PC_Software.Module.Common.Para_TIM_Max)
+                if (num < Module.Common.Para_TIM_Min || num > Module.Common.Para_TIM_Max)
                 {
                     RetTimer.Text = "0";
                 }
@@ -157,7 +157,7 @@ namespace PowerUnitBeltType_PC_Software
                 {
                     advTimer.Text = double.Parse(advTimer.Text).ToString("F" + 0);
                 }
-                if (num < PowerUnitBeltType_PC_Software.Module.Common.Para_TIM_Min || num > PowerUnitBeltType_PC_Software.Module.Common.Para_TIM_Max)
+                if (num < Module.Common.Para_TIM_Min || num > Module.Common.Para_TIM_Max)
                 {
                     advTimer.Text = "0";
                 }
@@ -210,7 +210,7 @@ namespace PowerUnitBeltType_PC_Software
                         advTimer.Text = double.Parse(advTimer.Text).ToString("F" + 1);
                         advTimer.SelectionStart = advTimer.Text.Length;
                     }
-                    if (num < PowerUnitBeltType_PC_Software.Module.Common.Para_TIM_Min || num > PowerUnitBeltType_PC_Software.Module.Common.Para_TIM_Max)
+                    if (num < Module.Common.Para_TIM_Min || num > Module.Common.Para_TIM_Max)
                     {
                         advTimer.Text = "0";
                         advTimer.SelectionStart = advTimer.Text.Length;
@@ -254,7 +254,7 @@ namespace PowerUnitBeltType_PC_Software
                         RetTimer.Text = double.Parse(RetTimer.Text).ToString("F" + 1);
                         RetTimer.SelectionStart = RetTimer.Text.Length;
                     }
-                    if (num < PowerUnitBeltType_PC_Software.Module.Common.Para_TIM_Min || num > PowerUnitBeltType_PC_Software.Module.Common.Para_TIM_Max)
+                    if (num < Module.Common.Para_TIM_Min || num > Module.Common.Para_TIM_Max)
                     {
                         RetTimer.Text = "0";
                         RetTimer.SelectionStart = RetTimer.Text.Length;
@@ -307,7 +307,7 @@ namespace PowerUnitBeltType_PC_Software
         private void Stroke_Leave(object sender, EventArgs e)
         {
             double num = 0;
-            int MAX = PowerUnitBeltType_PC_Software.Module.Common.Stroke_MAX;
+            int MAX = Module.Common.Stroke_MAX;
 
             if (double.TryParse(Stroke.Text, out num))
             {

@@ -21,14 +21,14 @@ namespace PowerUnitBeltType_PC_Software
 
                 progressBar1.Value += 2;
 
-                if(WriteCT() == false) MessageBox.Show(global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(43) , Application.ProductName );
+                if(WriteCT() == false) MessageBox.Show(Common.GetResourceStr(43) , Application.ProductName );
 
             }         
             else
             {
                 string strMsg = "";
                 
-                strMsg += global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(44);
+                strMsg += Common.GetResourceStr(44);
                 strMsg += "\r\n";
                 for (int iCount = 0; iCount < aryErrList.Count; iCount++)
                 {
@@ -40,87 +40,87 @@ namespace PowerUnitBeltType_PC_Software
                         switch ((int)aryErrList[iCount] )
                         {
                             case 1:
-                                strMsg += global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(global::PowerUnitBeltType_PC_Software.Module.Common.PWR_019);
+                                strMsg += Common.GetResourceStr(Common.PWR_019);
                                 break;
                             case 2:
-                                strMsg += global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(global::PowerUnitBeltType_PC_Software.Module.Common.PWR_020);
+                                strMsg += Common.GetResourceStr(Common.PWR_020);
                                 break;
                             case 3:
-                                strMsg += global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(global::PowerUnitBeltType_PC_Software.Module.Common.PWR_076) + " " + global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(global::PowerUnitBeltType_PC_Software.Module.Common.PWR_021);
+                                strMsg += Common.GetResourceStr(Common.PWR_076) + " " + Common.GetResourceStr(Common.PWR_021);
                                 break;
                             case 4:
-                                strMsg += global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(global::PowerUnitBeltType_PC_Software.Module.Common.PWR_081) + " " + global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(global::PowerUnitBeltType_PC_Software.Module.Common.PWR_202) + global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(global::PowerUnitBeltType_PC_Software.Module.Common.PWR_201);
+                                strMsg += Common.GetResourceStr(Common.PWR_081) + " " + Common.GetResourceStr(Common.PWR_202) + Common.GetResourceStr(Common.PWR_201);
                                 break;
                             case 8:
-                                strMsg += global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(global::PowerUnitBeltType_PC_Software.Module.Common.PWR_079);
-                                strMsg += "\r\n " + global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(global::PowerUnitBeltType_PC_Software.Module.Common.PWR_209);
-                                strMsg += "\r\n<" + global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(global::PowerUnitBeltType_PC_Software.Module.Common.PWR_205) + ">";
+                                strMsg += Common.GetResourceStr(Common.PWR_079);
+                                strMsg += "\r\n " + Common.GetResourceStr(Common.PWR_209);
+                                strMsg += "\r\n<" + Common.GetResourceStr(Common.PWR_205) + ">";
                                 strMsg +=  "\r\n";
-                                strMsg += "   " + global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(global::PowerUnitBeltType_PC_Software.Module.Common.PWR_208) + global::PowerUnitBeltType_PC_Software.Module.Common.Stroke_MIN.ToString()  + " ～ " + global::PowerUnitBeltType_PC_Software.Module.Common.Stroke_MAX.ToString();
+                                strMsg += "   " + Common.GetResourceStr(Common.PWR_208) + Common.Stroke_MIN.ToString()  + " ～ " + Common.Stroke_MAX.ToString();
                                 strMsg += "\r\n";
-                                strMsg += "   " + global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(global::PowerUnitBeltType_PC_Software.Module.Common.PWR_200) + global::PowerUnitBeltType_PC_Software.Module.Common.Stroke_MIN.ToString()  + " ～ " + global::PowerUnitBeltType_PC_Software.Module.Common.Stroke_MAX.ToString();
+                                strMsg += "   " + Common.GetResourceStr(Common.PWR_200) + Common.Stroke_MIN.ToString()  + " ～ " + Common.Stroke_MAX.ToString();
                                 strMsg += "\r\n";
-                                strMsg += "   " + global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(global::PowerUnitBeltType_PC_Software.Module.Common.PWR_199) + global::PowerUnitBeltType_PC_Software.Module.Common.Stroke_MIN.ToString()  + " ～ " + global::PowerUnitBeltType_PC_Software.Module.Common.Stroke_MAX_42L.ToString( );
+                                strMsg += "   " + Common.GetResourceStr(Common.PWR_199) + Common.Stroke_MIN.ToString()  + " ～ " + Common.Stroke_MAX_42L.ToString( );
                                 strMsg += "\r\n";
-                                strMsg += "   " + global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(global::PowerUnitBeltType_PC_Software.Module.Common.PWR_207) + global::PowerUnitBeltType_PC_Software.Module.Common.Stroke_MIN.ToString()  + " ～ " + global::PowerUnitBeltType_PC_Software.Module.Common.Stroke_MAX_50L.ToString( );
+                                strMsg += "   " + Common.GetResourceStr(Common.PWR_207) + Common.Stroke_MIN.ToString()  + " ～ " + Common.Stroke_MAX_50L.ToString( );
 
                                 break;
                             case 6:
-                                strMsg += global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(global::PowerUnitBeltType_PC_Software.Module.Common.PWR_081);
+                                strMsg += Common.GetResourceStr(Common.PWR_081);
                                 break;
                             case 5:
-                                strMsg += global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(global::PowerUnitBeltType_PC_Software.Module.Common.PWR_082) + " " + global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(global::PowerUnitBeltType_PC_Software.Module.Common.PWR_202) + global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(global::PowerUnitBeltType_PC_Software.Module.Common.PWR_201);
+                                strMsg += Common.GetResourceStr(Common.PWR_082) + " " + Common.GetResourceStr(Common.PWR_202) + Common.GetResourceStr(Common.PWR_201);
                                 break;
                             case 9:
-                                strMsg += global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(global::PowerUnitBeltType_PC_Software.Module.Common.PWR_080);
+                                strMsg += Common.GetResourceStr(Common.PWR_080);
                                 break;
                             case 7:
-                                strMsg += global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(global::PowerUnitBeltType_PC_Software.Module.Common.PWR_082);
+                                strMsg += Common.GetResourceStr(Common.PWR_082);
                                 break;
                             case 10:
-                                strMsg += global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(global::PowerUnitBeltType_PC_Software.Module.Common.PWR_079);
-                                strMsg += "\r\n " + global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(global::PowerUnitBeltType_PC_Software.Module.Common.PWR_209);
-                                strMsg += "\r\n<" + global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(global::PowerUnitBeltType_PC_Software.Module.Common.PWR_205) + ">";
+                                strMsg += Common.GetResourceStr(Common.PWR_079);
+                                strMsg += "\r\n " + Common.GetResourceStr(Common.PWR_209);
+                                strMsg += "\r\n<" + Common.GetResourceStr(Common.PWR_205) + ">";
                                 strMsg +=  "\r\n";
-                                strMsg += "   " + global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(global::PowerUnitBeltType_PC_Software.Module.Common.PWR_208) + global::PowerUnitBeltType_PC_Software.Module.Common.Stroke_MIN.ToString()  + " ～ " + global::PowerUnitBeltType_PC_Software.Module.Common.Stroke_MAX.ToString();
+                                strMsg += "   " + Common.GetResourceStr(Common.PWR_208) + Common.Stroke_MIN.ToString()  + " ～ " + Common.Stroke_MAX.ToString();
                                 strMsg += "\r\n";
-                                strMsg += "   " + global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(global::PowerUnitBeltType_PC_Software.Module.Common.PWR_200) + global::PowerUnitBeltType_PC_Software.Module.Common.Stroke_MIN.ToString()  + " ～ " + global::PowerUnitBeltType_PC_Software.Module.Common.Stroke_MAX.ToString();
+                                strMsg += "   " + Common.GetResourceStr(Common.PWR_200) + Common.Stroke_MIN.ToString()  + " ～ " + Common.Stroke_MAX.ToString();
                                 strMsg += "\r\n";
-                                strMsg += "   " + global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(global::PowerUnitBeltType_PC_Software.Module.Common.PWR_199) + global::PowerUnitBeltType_PC_Software.Module.Common.Stroke_MIN.ToString()  + " ～ " + global::PowerUnitBeltType_PC_Software.Module.Common.Stroke_MAX_42L.ToString( );
+                                strMsg += "   " + Common.GetResourceStr(Common.PWR_199) + Common.Stroke_MIN.ToString()  + " ～ " + Common.Stroke_MAX_42L.ToString( );
                                 strMsg += "\r\n";
-                                strMsg += "   " + global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(global::PowerUnitBeltType_PC_Software.Module.Common.PWR_207) + global::PowerUnitBeltType_PC_Software.Module.Common.Stroke_MIN.ToString()  + " ～ " + global::PowerUnitBeltType_PC_Software.Module.Common.Stroke_MAX_50L.ToString( );
+                                strMsg += "   " + Common.GetResourceStr(Common.PWR_207) + Common.Stroke_MIN.ToString()  + " ～ " + Common.Stroke_MAX_50L.ToString( );
                                 break;
                             case 11:
-                                strMsg += global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(global::PowerUnitBeltType_PC_Software.Module.Common.PWR_080);
-                                strMsg += "\r\n " + global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(global::PowerUnitBeltType_PC_Software.Module.Common.PWR_209);
-                                strMsg += "\r\n<" + global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(global::PowerUnitBeltType_PC_Software.Module.Common.PWR_205) + ">";
+                                strMsg += Common.GetResourceStr(Common.PWR_080);
+                                strMsg += "\r\n " + Common.GetResourceStr(Common.PWR_209);
+                                strMsg += "\r\n<" + Common.GetResourceStr(Common.PWR_205) + ">";
                                 strMsg +=  "\r\n";
-                                strMsg += "   " + global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(global::PowerUnitBeltType_PC_Software.Module.Common.PWR_208) + global::PowerUnitBeltType_PC_Software.Module.Common.Stroke_MIN.ToString()  + " ～ " + global::PowerUnitBeltType_PC_Software.Module.Common.Stroke_MAX.ToString();
+                                strMsg += "   " + Common.GetResourceStr(Common.PWR_208) + Common.Stroke_MIN.ToString()  + " ～ " + Common.Stroke_MAX.ToString();
                                 strMsg += "\r\n";
-                                strMsg += "   " + global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(global::PowerUnitBeltType_PC_Software.Module.Common.PWR_200) + global::PowerUnitBeltType_PC_Software.Module.Common.Stroke_MIN.ToString()  + " ～ " + global::PowerUnitBeltType_PC_Software.Module.Common.Stroke_MAX.ToString();
+                                strMsg += "   " + Common.GetResourceStr(Common.PWR_200) + Common.Stroke_MIN.ToString()  + " ～ " + Common.Stroke_MAX.ToString();
                                 strMsg += "\r\n";
-                                strMsg += "   " + global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(global::PowerUnitBeltType_PC_Software.Module.Common.PWR_199) + global::PowerUnitBeltType_PC_Software.Module.Common.Stroke_MIN.ToString()  + " ～ " + global::PowerUnitBeltType_PC_Software.Module.Common.Stroke_MAX_42L.ToString( );
+                                strMsg += "   " + Common.GetResourceStr(Common.PWR_199) + Common.Stroke_MIN.ToString()  + " ～ " + Common.Stroke_MAX_42L.ToString( );
                                 strMsg += "\r\n";
-                                strMsg += "   " + global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(global::PowerUnitBeltType_PC_Software.Module.Common.PWR_207) + global::PowerUnitBeltType_PC_Software.Module.Common.Stroke_MIN.ToString()  + " ～ " + global::PowerUnitBeltType_PC_Software.Module.Common.Stroke_MAX_50L.ToString( );
+                                strMsg += "   " + Common.GetResourceStr(Common.PWR_207) + Common.Stroke_MIN.ToString()  + " ～ " + Common.Stroke_MAX_50L.ToString( );
                                 break;
                             case 12:
-                                strMsg += global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(global::PowerUnitBeltType_PC_Software.Module.Common.PWR_079);
-                                strMsg += ( "\r\n<" + global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(global::PowerUnitBeltType_PC_Software.Module.Common.PWR_206) + ">" );
+                                strMsg += Common.GetResourceStr(Common.PWR_079);
+                                strMsg += ( "\r\n<" + Common.GetResourceStr(Common.PWR_206) + ">" );
                                 break;
                             case 13:
-                                strMsg += global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(global::PowerUnitBeltType_PC_Software.Module.Common.PWR_080);
-                                strMsg += ( "\r\n<" + global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(global::PowerUnitBeltType_PC_Software.Module.Common.PWR_206) + ">" );
+                                strMsg += Common.GetResourceStr(Common.PWR_080);
+                                strMsg += ( "\r\n<" + Common.GetResourceStr(Common.PWR_206) + ">" );
                                 break;
                             case 14:
-                                strMsg += global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(global::PowerUnitBeltType_PC_Software.Module.Common.PWR_093);
-                                strMsg += ("\r\n " + global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(global::PowerUnitBeltType_PC_Software.Module.Common.PWR_209));
-                                strMsg += ("\r\n<" + global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(global::PowerUnitBeltType_PC_Software.Module.Common.PWR_205) + ">" );
+                                strMsg += Common.GetResourceStr(Common.PWR_093);
+                                strMsg += ("\r\n " + Common.GetResourceStr(Common.PWR_209));
+                                strMsg += ("\r\n<" + Common.GetResourceStr(Common.PWR_205) + ">" );
                                 strMsg += "\r\n";
-                                strMsg += "   " + global::PowerUnitBeltType_PC_Software.Module.Common.Stroke_MIN.ToString() + " ～ " + global::PowerUnitBeltType_PC_Software.Module.Common.Para_Stroke_Max.ToString();
+                                strMsg += "   " + Common.Stroke_MIN.ToString() + " ～ " + Common.Para_Stroke_Max.ToString();
                                 break;
                             case 15:
-                                strMsg += global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(global::PowerUnitBeltType_PC_Software.Module.Common.PWR_093);
-                                strMsg += ("\r\n<" + global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(global::PowerUnitBeltType_PC_Software.Module.Common.PWR_206) + ">");
+                                strMsg += Common.GetResourceStr(Common.PWR_093);
+                                strMsg += ("\r\n<" + Common.GetResourceStr(Common.PWR_206) + ">");
                                 break;
                         }
                         strMsg += "\r\n";
@@ -143,7 +143,7 @@ namespace PowerUnitBeltType_PC_Software
 
             progressBar1.Value += 2;
 
-            if(ReadParaData() ==false) MessageBox.Show(global::PowerUnitBeltType_PC_Software.Module.Common.GetResourceStr(45),  Application.ProductName );
+            if(ReadParaData() ==false) MessageBox.Show(Common.GetResourceStr(45),  Application.ProductName );
 
             progressBar1.Visible =false;
             progressBar1.Value = 0;
@@ -161,7 +161,7 @@ namespace PowerUnitBeltType_PC_Software
 
                 if (Common.g_Comm.IsOpen == false)
                 {
-                    System.Windows.Forms.MessageBox.Show(Common.GetResourceStr(Common.PWR_055), System.Windows.Forms.Application.ProductName);
+                    MessageBox.Show(Common.GetResourceStr(Common.PWR_055), Application.ProductName);
                     return bRet;
                 }
 
@@ -216,7 +216,7 @@ namespace PowerUnitBeltType_PC_Software
 
                 if (Common.g_Comm.IsOpen == false)
                 {
-                    System.Windows.Forms.MessageBox.Show(Common.GetResourceStr(Common.PWR_055), System.Windows.Forms.Application.ProductName);
+                    MessageBox.Show(Common.GetResourceStr(Common.PWR_055), Application.ProductName);
                     return bRet;
                 }
 
@@ -490,7 +490,7 @@ namespace PowerUnitBeltType_PC_Software
             catch (Exception eStr)
             {
 
-                MessageBox.Show(eStr.Message + "ToControl", System.Windows.Forms.Application.ProductName);
+                MessageBox.Show(eStr.Message + "ToControl", Application.ProductName);
                 return bRet;
             }
         }
