@@ -55,7 +55,7 @@ namespace PowerUnitBeltType_PC_Software
                 }
                 else if ((Advance_Stroke.Text.Length > 1) && (Advance_Stroke.Text.Substring(0, 1) == "0"))
                 {
-                    Advance_Stroke.Text = double.Parse(Advance_Stroke.Text).ToString("F" + 0);
+                    Advance_Stroke.Text = double.Parse(Advance_Stroke.Text).ToString("F0");
                 }
                 if ((num < 1) || (num > MAX))
                 {
@@ -80,7 +80,7 @@ namespace PowerUnitBeltType_PC_Software
                 }
                 else if ((Retreat_Stroke.Text.Length > 1) && (Retreat_Stroke.Text.Substring(0, 1) == "0"))
                 {
-                    Retreat_Stroke.Text = double.Parse(Retreat_Stroke.Text).ToString("F" + 0);
+                    Retreat_Stroke.Text = double.Parse(Retreat_Stroke.Text).ToString("F0");
                 }
                 if ((num < 1) || (num > MAX))
                 {
@@ -127,11 +127,11 @@ namespace PowerUnitBeltType_PC_Software
             {
                 if (RetTimer.Text.IndexOf('.') >= 0)
                 {
-                    RetTimer.Text = double.Parse(RetTimer.Text).ToString("F" + 1);
+                    RetTimer.Text = double.Parse(RetTimer.Text).ToString("F1");
                 }
                 else if ((RetTimer.Text.Length > 1) && (RetTimer.Text.Substring(0, 1) == "0"))
                 {
-                    RetTimer.Text = double.Parse(RetTimer.Text).ToString("F" + 0);
+                    RetTimer.Text = double.Parse(RetTimer.Text).ToString("F0");
                 }
                 if (num < Module.Common.Para_TIM_Min || num > Module.Common.Para_TIM_Max)
                 {
@@ -151,11 +151,11 @@ namespace PowerUnitBeltType_PC_Software
             {
                 if (advTimer.Text.IndexOf('.') >= 0)
                 {
-                    advTimer.Text = double.Parse(advTimer.Text).ToString("F" + 1);
+                    advTimer.Text = double.Parse(advTimer.Text).ToString("F1");
                 }
                 else if ((advTimer.Text.Length > 1) && (advTimer.Text.Substring(0, 1) == "0"))
                 {
-                    advTimer.Text = double.Parse(advTimer.Text).ToString("F" + 0);
+                    advTimer.Text = double.Parse(advTimer.Text).ToString("F0");
                 }
                 if (num < Module.Common.Para_TIM_Min || num > Module.Common.Para_TIM_Max)
                 {
@@ -207,7 +207,7 @@ namespace PowerUnitBeltType_PC_Software
                 {
                     if (advTimer.Text.IndexOf('.') >= 0)
                     {
-                        advTimer.Text = double.Parse(advTimer.Text).ToString("F" + 1);
+                        advTimer.Text = double.Parse(advTimer.Text).ToString("F1");
                         advTimer.SelectionStart = advTimer.Text.Length;
                     }
                     if (num < Module.Common.Para_TIM_Min || num > Module.Common.Para_TIM_Max)
@@ -251,7 +251,7 @@ namespace PowerUnitBeltType_PC_Software
                 {
                     if (RetTimer.Text.IndexOf('.') >= 0)
                     {
-                        RetTimer.Text = double.Parse(RetTimer.Text).ToString("F" + 1);
+                        RetTimer.Text = double.Parse(RetTimer.Text).ToString("F1");
                         RetTimer.SelectionStart = RetTimer.Text.Length;
                     }
                     if (num < Module.Common.Para_TIM_Min || num > Module.Common.Para_TIM_Max)
@@ -317,7 +317,7 @@ namespace PowerUnitBeltType_PC_Software
                 }
                 else if ((Stroke.Text.Length > 1) && (Stroke.Text.Substring(0, 1) == "0"))
                 {
-                    Stroke.Text = double.Parse(Stroke.Text).ToString("F" + 0);
+                    Stroke.Text = double.Parse(Stroke.Text).ToString("F0");
                 }
                 if ((num < 1) || (num > MAX))
                 {
