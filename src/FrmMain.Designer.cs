@@ -46,7 +46,6 @@ namespace PowerUnitBeltType_PC_Software
         private void Advance_Stroke_Leave(object sender, EventArgs e)
         {
             double num = 0;
-            int MAX = Module.Common.Stroke_MAX;
             if (double.TryParse(Advance_Stroke.Text, out num))
             {
                 if (Advance_Stroke.Text.IndexOf('.') >= 0)
@@ -57,7 +56,7 @@ namespace PowerUnitBeltType_PC_Software
                 {
                     Advance_Stroke.Text = double.Parse(Advance_Stroke.Text).ToString("F0");
                 }
-                if ((num < 1) || (num > MAX))
+                if ((num < 1) || (num > Module.Common.Stroke_MAX))
                 {
                     Advance_Stroke.Text = "100";
                 }
@@ -71,7 +70,6 @@ namespace PowerUnitBeltType_PC_Software
         private void Retreat_Stroke_Leave(object sender, EventArgs e)
         {
             double num = 0;
-            int MAX = Module.Common.Stroke_MAX;
             if (double.TryParse(Retreat_Stroke.Text, out num))
             {
                 if (Retreat_Stroke.Text.IndexOf('.') >= 0)
@@ -82,7 +80,7 @@ namespace PowerUnitBeltType_PC_Software
                 {
                     Retreat_Stroke.Text = double.Parse(Retreat_Stroke.Text).ToString("F0");
                 }
-                if ((num < 1) || (num > MAX))
+                if ((num < 1) || (num > Module.Common.Stroke_MAX))
                 {
                     Retreat_Stroke.Text = "100";
                 }

@@ -35,7 +35,7 @@ namespace PowerUnitBeltType_PC_Software
                     strMsg += "\r\n";
 
                     strMsg += "・";
-                    if ((int?)aryErrList[iCount] != null)
+                    if (aryErrList[iCount] != null)
                     { 
                         switch ((int)aryErrList[iCount] )
                         {
@@ -350,7 +350,7 @@ namespace PowerUnitBeltType_PC_Software
 
                     if (iVal <= comboACC_CW.Items.Count)
                     {
-                        stReciveDataStrng[10] = keys[iVal - 1].ToString();
+                        stReciveDataStrng[10] = keys[iVal - 1];
                     }
                     else
                     {
@@ -367,7 +367,7 @@ namespace PowerUnitBeltType_PC_Software
 
                     if (iValCCW <= comboACC_CCW.Items.Count)
                     {
-                        stReciveDataStrng[11] = keys[iValCCW-1].ToString();
+                        stReciveDataStrng[11] = keys[iValCCW-1];
                     }
                     else
                     {
@@ -550,7 +550,7 @@ namespace PowerUnitBeltType_PC_Software
                 if (g_LanguageTmp != 0)
                 {
                     Common.g_SystemInfo.nLanguage = 0;
-                    MessageBox.Show( "" + Common.GetResourceStr(Common.PWR_047) + "\r\n" + Common.GetResourceStr(Common.PWR_048), Application.ProductName);
+                    MessageBox.Show(Common.GetResourceStr(Common.PWR_047) + "\r\n" + Common.GetResourceStr(Common.PWR_048), Application.ProductName);
 
                 }
                 else
@@ -564,7 +564,7 @@ namespace PowerUnitBeltType_PC_Software
                 if (g_LanguageTmp != 1)
                 {
                     Common.g_SystemInfo.nLanguage = 1;
-                    MessageBox.Show("" + Common.GetResourceStr(Common.PWR_047) + "\r\n" + Common.GetResourceStr(Common.PWR_048), Application.ProductName);
+                    MessageBox.Show(Common.GetResourceStr(Common.PWR_047) + "\r\n" + Common.GetResourceStr(Common.PWR_048), Application.ProductName);
                 }
             }
 
@@ -783,7 +783,7 @@ namespace PowerUnitBeltType_PC_Software
         {
             bool bRtn = false;
 
-            string[] cReadDataStrng = new string[256];
+            string[] cReadDataStrng;
 
             var ofd = new OpenFileDialog();  
             ofd.Title = Common.GetResourceStr(Common.PWR_035);
