@@ -56,7 +56,7 @@ namespace PowerUnitBeltType_PC_Software
                 {
                     Advance_Stroke.Text = double.Parse(Advance_Stroke.Text).ToString("F0");
                 }
-                if ((num < 1) || (num > Module.Common.Stroke_MAX))
+                if ((num < Module.Common.Stroke_MIN) || (num > Module.Common.Stroke_MAX))
                 {
                     Advance_Stroke.Text = "100";
                 }
@@ -80,7 +80,7 @@ namespace PowerUnitBeltType_PC_Software
                 {
                     Retreat_Stroke.Text = double.Parse(Retreat_Stroke.Text).ToString("F0");
                 }
-                if ((num < 1) || (num > Module.Common.Stroke_MAX))
+                if ((num < Module.Common.Stroke_MIN) || (num > Module.Common.Stroke_MAX))
                 {
                     Retreat_Stroke.Text = "100";
                 }
@@ -317,7 +317,7 @@ namespace PowerUnitBeltType_PC_Software
                 {
                     Stroke.Text = double.Parse(Stroke.Text).ToString("F0");
                 }
-                if ((num < 1) || (num > MAX))
+                if ((num < Module.Common.Stroke_MIN) || (num > MAX))
                 {
                     Stroke.Text = MAX.ToString();
                 }

@@ -23,7 +23,7 @@ public class JobTests
     {
         using (Ui ui = new Ui())
         {
-            Assert.Equal(new[] { Common.GetResourceStr(46) }, Ui.Modal(ui.Form.buttonRead.PerformClick));
+            Assert.Equal(new[] { Common.GetResourceStr(Common.PWR_046) }, Ui.Modal(ui.Form.buttonRead.PerformClick));
             Assert.Equal(UnitScreen, Screen(ui.Form));
         }
     }
@@ -49,7 +49,7 @@ public class JobTests
             f.Renzoku_Switch.Checked = true;
             f.Stroke.Text = "350";
             string strWritten = Screen(f);
-            Assert.Equal(new[] { Common.GetResourceStr(53) }, Ui.Modal(f.buttonWrite.PerformClick));
+            Assert.Equal(new[] { Common.GetResourceStr(Common.PWR_053) }, Ui.Modal(f.buttonWrite.PerformClick));
 
             f.comboVel1CW.Text = "10";
             f.Stroke.Text = "100";
@@ -67,8 +67,8 @@ public class JobTests
             ui.Form.Stroke.Text = "";
             string strMsg = Ui.Modal(ui.Form.buttonWrite.PerformClick)[0];
             Assert.StartsWith(Common.GetResourceStr(44), strMsg);
-            Assert.Contains("・" + Common.GetResourceStr(19), strMsg);
-            Assert.Contains("・" + Common.GetResourceStr(93) + "\r\n<" + Common.GetResourceStr(206) + ">", strMsg);
+            Assert.Contains("・" + Common.GetResourceStr(Common.PWR_019), strMsg);
+            Assert.Contains("・" + Common.GetResourceStr(Common.PWR_093) + "\r\n<" + Common.GetResourceStr(Common.PWR_206) + ">", strMsg);
 
             Ui.Modal(ui.Form.buttonRead.PerformClick);
             Assert.Equal(UnitScreen, Screen(ui.Form));
@@ -89,7 +89,7 @@ public class JobTests
             f.comboVel1CCW.Text = "10";
             f.Advance_On_Check.Checked = false;
             f.Stroke.Text = "100";
-            Assert.Equal(new[] { Common.GetResourceStr(51) }, Ui.Modal(f.OpenToolStripMenuItem.PerformClick, Ui.FileName(strPath)));
+            Assert.Equal(new[] { Common.GetResourceStr(Common.PWR_051) }, Ui.Modal(f.OpenToolStripMenuItem.PerformClick, Ui.FileName(strPath)));
             Assert.Equal(UnitScreen, Screen(f));
         }
     }
@@ -110,11 +110,11 @@ public class JobTests
 
             Assert.Equal(DragDropEffects.None, Drop(f, "OnDragEnter", strOther));
             Assert.Equal(DragDropEffects.Copy, Drop(f, "OnDragEnter", strPath));
-            Assert.Equal(new[] { Common.GetResourceStr(51) }, Ui.Modal(() => Drop(f, "OnDragDrop", strPath)));
+            Assert.Equal(new[] { Common.GetResourceStr(Common.PWR_051) }, Ui.Modal(() => Drop(f, "OnDragDrop", strPath)));
             Assert.Equal(UnitScreen, Screen(f));
 
             File.WriteAllText(strPath, "\"OTHER\",\"PRM\"\r\n");
-            string strNotParam = Common.GetResourceStr(49) + "\r\n" + Common.GetResourceStr(50);
+            string strNotParam = Common.GetResourceStr(Common.PWR_049) + "\r\n" + Common.GetResourceStr(Common.PWR_050);
             Assert.Equal(new[] { strNotParam }, Ui.Modal(() => Drop(f, "OnDragDrop", strPath)));
             File.WriteAllText(strPath, "");
             Assert.Equal(new[] { strNotParam }, Ui.Modal(() => Drop(f, "OnDragDrop", strPath)));

@@ -120,13 +120,13 @@ public class RuleTests
         {
             ui.StopUnit();
             Assert.Empty(Ui.Modal(ui.Form.buttonRead.PerformClick));
-            Assert.Equal(Common.GetResourceStr(54), ui.Form.labelErr.Text);
+            Assert.Equal(Common.GetResourceStr(Common.PWR_054), ui.Form.labelErr.Text);
             Assert.False(Common.g_Comm.IsOpen);
-            Assert.Equal(new[] { Common.GetResourceStr(55), Common.GetResourceStr(43) }, Ui.Modal(ui.Form.buttonWrite.PerformClick));
+            Assert.Equal(new[] { Common.GetResourceStr(Common.PWR_055), Common.GetResourceStr(43) }, Ui.Modal(ui.Form.buttonWrite.PerformClick));
 
             ui.StartUnit();
             Ui.Wait(() => Common.g_Comm.IsOpen);
-            Assert.Equal(new[] { Common.GetResourceStr(46) }, Ui.Modal(ui.Form.buttonRead.PerformClick));
+            Assert.Equal(new[] { Common.GetResourceStr(Common.PWR_046) }, Ui.Modal(ui.Form.buttonRead.PerformClick));
             Assert.Equal("", ui.Form.labelErr.Text);
         }
     }
@@ -137,7 +137,7 @@ public class RuleTests
         using (Ui ui = new Ui("03 alarm"))
         {
             Assert.Empty(Ui.Modal(ui.Form.buttonRead.PerformClick));
-            Assert.Equal(Common.GetResourceStr(56) + "10", ui.Form.labelErr.Text);
+            Assert.Equal(Common.GetResourceStr(Common.PWR_056) + "10", ui.Form.labelErr.Text);
             Assert.Empty(Ui.Modal(ui.Form.buttonWrite.PerformClick));
             Assert.True(Common.g_Comm.IsOpen);
         }
