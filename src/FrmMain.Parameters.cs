@@ -540,14 +540,14 @@ namespace PowerUnitBeltType_PC_Software
         ////////////////////////////////////////////////////////////
         private void OptionToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            int g_LanguageTmp;
-            FrmOption frmOption4 = new FrmOption();
-            g_LanguageTmp = Common.g_SystemInfo.nLanguage;
-            if (frmOption4.ShowDialog() != DialogResult.OK) return;
+            int nLanguageTmp;
+            FrmOption frmOption = new FrmOption();
+            nLanguageTmp = Common.g_SystemInfo.nLanguage;
+            if (frmOption.ShowDialog() != DialogResult.OK) return;
 
-            if (frmOption4.radioButtonJP.Checked == true)
+            if (frmOption.radioButtonJP.Checked == true)
             {
-                if (g_LanguageTmp != 0)
+                if (nLanguageTmp != 0)
                 {
                     Common.g_SystemInfo.nLanguage = 0;
                     MessageBox.Show(Common.GetResourceStr(Common.PWR_047) + "\r\n" + Common.GetResourceStr(Common.PWR_048), Application.ProductName);
@@ -559,9 +559,9 @@ namespace PowerUnitBeltType_PC_Software
                 }
 
             }
-            else if (frmOption4.radioButtonEN.Checked == true)
+            else if (frmOption.radioButtonEN.Checked == true)
             {
-                if (g_LanguageTmp != 1)
+                if (nLanguageTmp != 1)
                 {
                     Common.g_SystemInfo.nLanguage = 1;
                     MessageBox.Show(Common.GetResourceStr(Common.PWR_047) + "\r\n" + Common.GetResourceStr(Common.PWR_048), Application.ProductName);
@@ -596,8 +596,8 @@ namespace PowerUnitBeltType_PC_Software
         ////////////////////////////////////////////////////////////
         private void VerInfoToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FrmAbout vb_frmAbout = new FrmAbout();
-            vb_frmAbout.ShowDialog();
+            FrmAbout frmAbout = new FrmAbout();
+            frmAbout.ShowDialog();
         }
 
         ////////////////////////////////////////////////////////////
