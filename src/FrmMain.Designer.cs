@@ -339,7 +339,7 @@ namespace PowerUnitBeltType_PC_Software
                 {
                     Stroke_Setting.Visible = true;
                 }
-                if (nMok == true)
+                if (bMoveModeFlg == true)
                 {
                     Move_Mode.Visible = true;
                 }
@@ -368,7 +368,7 @@ namespace PowerUnitBeltType_PC_Software
                 Move_toTime_Ret.Visible = false;
                 Pitch_operation.Visible = false;
                 Stroke_Setting.Visible = false;
-                if (nMok == true)
+                if (bMoveModeFlg == true)
                 {
                     Move_Mode.Visible = true;
                 }

@@ -10,7 +10,7 @@ namespace PowerUnitBeltType_PC_Software
     {
         private string mTemp = "";
         private bool bStrokeFlg = false;        // ユニットがストローク設定を持つ
-        private bool nMok = false;              // ユニットがステップ/連続の動作モードを持つ
+        private bool bMoveModeFlg = false;      // ユニットがステップ/連続の動作モードを持つ
         private bool m_bMainExit = false;
         private AutoResetEvent m_evConnectCancel = new AutoResetEvent(false);
 
@@ -134,7 +134,7 @@ namespace PowerUnitBeltType_PC_Software
             strBits = recData.Substring(8, 2);
             int nBits = Convert.ToInt32(strBits, 16);
             bStrokeFlg = (nBits & 1) != 0;
-            nMok = (nBits & 2) != 0;
+            bMoveModeFlg = (nBits & 2) != 0;
             checkBox1_CheckedChanged(this, EventArgs.Empty);
             return true;
         }
