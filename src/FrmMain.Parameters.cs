@@ -374,17 +374,17 @@ namespace PowerUnitBeltType_PC_Software
                         stReciveDataStrng[11] = "Error";
                     }
 
-                    int seibikisyuSpeed = 0 ;
+                    int iKisyuSpeed = 0 ;
 
-                    seibikisyuSpeed = Convert.ToInt16( ReciveDataStrng.Substring(34 ,2) , 16 ) ;
+                    iKisyuSpeed = Convert.ToInt16( ReciveDataStrng.Substring(34 ,2) , 16 ) ;
 
                                     keys = new string[combokisyuSpeed.Items.Count];
 
                 combokisyuSpeed.Items.CopyTo(keys, 0);
 
-                if (seibikisyuSpeed < combokisyuSpeed.Items.Count )
+                if (iKisyuSpeed < combokisyuSpeed.Items.Count )
                 {
-                    stReciveDataStrng[0] = keys[seibikisyuSpeed];
+                    stReciveDataStrng[0] = keys[iKisyuSpeed];
                 }
                 else
                 {
