@@ -5,7 +5,7 @@ using PowerUnitBeltType_PC_Software;
 using PowerUnitBeltType_PC_Software.Module;
 using Xunit;
 
-// One test a job, through the main form as the program joins it, with the stand-in unit behind it.
+// The program's jobs, each through the main form, with the stand-in unit behind it.
 public class JobTests
 {
     static string Screen(FrmMain f)

@@ -6,7 +6,7 @@ using PowerUnitBeltType_PC_Software;
 using PowerUnitBeltType_PC_Software.Module;
 using Xunit;
 
-// The rules, branches and error paths that the jobs rest on.
+// The input check, the input boxes, the Advanced setting layout and the link and unit errors.
 public class RuleTests
 {
     static int[] Faults(FrmMain f)

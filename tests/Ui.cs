@@ -9,8 +9,8 @@ using System.Windows.Forms;
 using PowerUnitBeltType_PC_Software;
 using PowerUnitBeltType_PC_Software.Module;
 
-// The tests' one helper: the stand-in unit (stubs/Unit.cs) behind a pseudo-terminal, the main form
-// shown on it as the program joins it, and the answers to the message boxes and dialogs it opens.
+// The tests' helper: the stand-in unit (stubs/Unit.cs) behind a pseudo-terminal, the main form
+// on it, and the answers to the message boxes and dialogs that the form opens.
 public class Ui : IDisposable
 {
     public readonly string Link = Path.Combine(Path.GetTempPath(), "pbt-" + Guid.NewGuid().ToString("N"));
